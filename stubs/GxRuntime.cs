@@ -23,6 +23,39 @@ namespace GeneXus.Application
       void SetDefaultTheme( string theme );
       void SetSubmitInitialConfig( IGxContext context );
       int FileExists( string fileName );
+      string GetMessage( string id, string language );
+      IGxSession GetSession( );
+   }
+
+   public interface IGxSession
+   {
+      string Get( string key );
+      void Set( string key, string value );
+   }
+
+   // The web session of the request; outside a request (a procedure run alone), one kept by the process.
+   public class GxWebSession : IGxSession
+   {
+      static readonly Dictionary<string, string> processSession = new Dictionary<string, string>();
+
+      public string Get( string key )
+      {
+         System.Web.SessionState.HttpSessionState web = System.Web.HttpContext.Current == null ? null : System.Web.HttpContext.Current.Session;
+         if ( web != null )
+            return (web[key] as string) ?? "";
+         lock ( processSession )
+            return processSession.ContainsKey(key) ? processSession[key] : "";
+      }
+
+      public void Set( string key, string value )
+      {
+         System.Web.SessionState.HttpSessionState web = System.Web.HttpContext.Current == null ? null : System.Web.HttpContext.Current.Session;
+         if ( web != null )
+            web[key] = value;
+         else
+            lock ( processSession )
+               processSession[key] = value;
+      }
    }
 
    public partial class GxContext : IGxContext
@@ -37,6 +70,19 @@ namespace GeneXus.Application
       public void SetDefaultTheme( string theme ) { }
       public void SetSubmitInitialConfig( IGxContext context ) { }
       public int FileExists( string fileName ) { return File.Exists(PhysicalPath(fileName)) ? 1 : 0; }
+
+      static readonly Dictionary<string, string> Messages = new Dictionary<string, string> {
+         { "GXM_badnum", "Número no válido" },
+         { "GXM_faildate", "Fecha no válida" },
+         { "GXM_noupdate", "No se pudo actualizar el registro" },
+      };
+
+      public IGxSession GetSession( ) { return new GxWebSession(); }
+
+      public string GetMessage( string id, string language )
+      {
+         return Messages.ContainsKey(id) ? Messages[id] : id;
+      }
 
       public static string PhysicalPath( string fileName )
       {
@@ -392,3 +438,4 @@ namespace GeneXus.Data.NTier.ADO.Procedure { }
 namespace GeneXus.Data.NTier.ADO { }
 namespace GeneXus.Data.NTier { }
 namespace GeneXus.Data { }
+namespace GeneXus.Data.Access { }

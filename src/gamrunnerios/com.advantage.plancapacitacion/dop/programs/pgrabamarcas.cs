@@ -1,5 +1,5 @@
 using System;
-using GeneXus.Data.Cursor;
+using GeneXus.Data.NTier.ADO;
 using GeneXus.Data.Access;
 using System.Threading;
 using GeneXus.Data;
