@@ -152,50 +152,7 @@ namespace GeneXus.Data.NTier
       void close( int cursor );
    }
 
-   public class DataStoreProvider : IDataStoreProvider
-   {
-      readonly GxContext context;
-      readonly IDataStoreHelper helper;
-      readonly object[][] buffers;
-      readonly ICursor[] cursors;
-
-      public DataStoreProvider( IGxContext context, IDataStoreHelper helper, object[][] buffers )
-      {
-         this.context = (GxContext)context;
-         this.helper = helper;
-         this.buffers = buffers;
-         cursors = helper.getCursors();
-      }
-
-      Cursor At( int cursor ) { return (Cursor)cursors[cursor]; }
-
-      public void execute( int cursor ) { execute(cursor, new object[0]); }
-
-      public void execute( int cursor, object[] parms )
-      {
-         Cursor c = At(cursor);
-         c.Close();
-         SqliteCommand cmd = new SqliteCommand(c.Def.Sql, context.Connection);
-         helper.setParameters(cursor, new FieldSetter(cmd, c.Def), parms);
-         c.Execute(cmd);
-         if ( c.status == 0 && c.Reader != null )
-            helper.getResults(cursor, new FieldGetter(c.Reader), buffers[cursor]);
-      }
-
-      public void readNext( int cursor )
-      {
-         Cursor c = At(cursor);
-         c.Next();
-         if ( c.status == 0 )
-            helper.getResults(cursor, new FieldGetter(c.Reader), buffers[cursor]);
-      }
-
-      public short getStatus( int cursor ) { return At(cursor).status; }
-
-      public void close( int cursor ) { At(cursor).Close(); }
-   }
-
-   class FieldSetter : IFieldSetter
+   internal class FieldSetter : IFieldSetter
    {
       static readonly Regex ColonName = new Regex(@"(?<![\w:]):(\w+)");
       readonly SqliteCommand cmd;
@@ -245,7 +202,7 @@ namespace GeneXus.Data.NTier
       }
    }
 
-   class FieldGetter : IFieldGetter
+   internal class FieldGetter : IFieldGetter
    {
       readonly SqliteDataReader reader;
 
@@ -270,6 +227,55 @@ namespace GeneXus.Data.NTier
             return (DateTime)v;
          return DateTime.Parse(Convert.ToString(v, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
       }
+   }
+}
+
+namespace GeneXus.Data
+{
+   using GeneXus.Data.NTier;
+   using GeneXus.Data.NTier.ADO;
+
+   public class DataStoreProvider : IDataStoreProvider
+   {
+      readonly GxContext context;
+      readonly IDataStoreHelper helper;
+      readonly object[][] buffers;
+      readonly ICursor[] cursors;
+
+      public DataStoreProvider( IGxContext context, IDataStoreHelper helper, object[][] buffers )
+      {
+         this.context = (GxContext)context;
+         this.helper = helper;
+         this.buffers = buffers;
+         cursors = helper.getCursors();
+      }
+
+      Cursor At( int cursor ) { return (Cursor)cursors[cursor]; }
+
+      public void execute( int cursor ) { execute(cursor, new object[0]); }
+
+      public void execute( int cursor, object[] parms )
+      {
+         Cursor c = At(cursor);
+         c.Close();
+         SqliteCommand cmd = new SqliteCommand(c.Def.Sql, context.Connection);
+         helper.setParameters(cursor, new FieldSetter(cmd, c.Def), parms);
+         c.Execute(cmd);
+         if ( c.status == 0 && c.Reader != null )
+            helper.getResults(cursor, new FieldGetter(c.Reader), buffers[cursor]);
+      }
+
+      public void readNext( int cursor )
+      {
+         Cursor c = At(cursor);
+         c.Next();
+         if ( c.status == 0 )
+            helper.getResults(cursor, new FieldGetter(c.Reader), buffers[cursor]);
+      }
+
+      public short getStatus( int cursor ) { return At(cursor).status; }
+
+      public void close( int cursor ) { At(cursor).Close(); }
    }
 }
 

@@ -95,7 +95,7 @@ namespace GeneXus.Application
       public static void LoadDataStores( IGxContext context ) { }
    }
 
-   public class LocalUtil
+   public partial class LocalUtil
    {
       static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
 
@@ -289,6 +289,10 @@ namespace GeneXus.Utils
          return sb.ToString();
       }
 
+      public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace ) { return ToXml(); }
+
+      public bool FromXml( string xml, object messages, string name, string nameSpace ) { return FromXml(xml); }
+
       public bool FromXml( string xml )
       {
          if ( string.IsNullOrEmpty(xml) )
@@ -304,6 +308,25 @@ namespace GeneXus.Utils
          foreach ( PropertyInfo p in o.GetType().GetProperties() )
             if ( p.Name.StartsWith("gxTpr_") && p.CanRead )
                yield return p;
+      }
+
+      internal static string CollectionToXml( object collection, string name )
+      {
+         StringBuilder sb = new StringBuilder();
+         using ( XmlWriter w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true }) )
+            Write(w, collection, name);
+         return sb.ToString();
+      }
+
+      internal static bool CollectionFromXml( object collection, string xml )
+      {
+         ((System.Collections.IList)collection).Clear();
+         if ( string.IsNullOrEmpty(xml) )
+            return false;
+         XmlDocument doc = new XmlDocument();
+         try { doc.LoadXml(xml); } catch ( XmlException ) { return false; }
+         Read(doc.DocumentElement, collection);
+         return true;
       }
 
       static void Write( XmlWriter w, object o, string name )
@@ -383,6 +406,18 @@ namespace GeneXus.Utils
             return DateTime.ParseExact(text, "yyyy-MM-ddTHH:mm:ss", Inv);
          return Convert.ChangeType(text, type, Inv);
       }
+   }
+
+   // A collection of SDTs, kept as XML (in the web session, for instance).
+   public class GXBaseCollection<T> : GxSimpleCollection<T> where T : GxUserType, new()
+   {
+      public GXBaseCollection( ) { }
+
+      public GXBaseCollection( GeneXus.Application.IGxContext context, string itemName, string nameSpace ) { }
+
+      public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace ) { return GxUserType.CollectionToXml(this, name); }
+
+      public bool FromXml( string xml, object messages, string name, string nameSpace ) { return GxUserType.CollectionFromXml(this, xml); }
    }
 
    // Delimited-file reading: a line at a time, its fields split by the field delimiter.

@@ -1,0 +1,54 @@
+using System;
+using System.Configuration;
+using System.IO;
+using GeneXus.Application;
+using Mono.Data.Sqlite;
+using Xunit;
+
+// The tests share one database file: they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Marmodificar.Tests
+{
+   // The test database: the file the tests' own config names, made anew from the shipped schema.
+   static class TestDb
+   {
+      public static void Create( params string[] rows )
+      {
+         if ( ConfigurationManager.AppSettings["Connection-Default-Datasource"] == null )
+            throw new InvalidOperationException("The tests' config (Connection-Default-Datasource) was not read.");
+         File.Delete(GxContext.Datasource);
+         string schema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql"));
+         Execute(schema + string.Join(";\n", rows));
+      }
+
+      public static void Execute( string sql )
+      {
+         using ( SqliteConnection c = Open() )
+         using ( SqliteCommand cmd = new SqliteCommand(sql, c) )
+            cmd.ExecuteNonQuery();
+      }
+
+      public static string Row( string sql )
+      {
+         using ( SqliteConnection c = Open() )
+         using ( SqliteCommand cmd = new SqliteCommand(sql, c) )
+         using ( SqliteDataReader r = cmd.ExecuteReader() )
+         {
+            if ( !r.Read() )
+               return null;
+            string[] values = new string[r.FieldCount];
+            for ( int i = 0; i < values.Length; i++ )
+               values[i] = Convert.ToString(r.GetValue(i), System.Globalization.CultureInfo.InvariantCulture);
+            return string.Join("|", values);
+         }
+      }
+
+      static SqliteConnection Open( )
+      {
+         SqliteConnection c = new SqliteConnection("Data Source=" + GxContext.Datasource + ";Version=3");
+         c.Open();
+         return c;
+      }
+   }
+}
