@@ -67,7 +67,7 @@ namespace GeneXus.Application
 
       public string GetCookie( string name )
       {
-         HttpCookie set = httpContext == null ? null : httpContext.Response.Cookies.Get(name);
+         HttpCookie set = httpContext == null || Array.IndexOf(httpContext.Response.Cookies.AllKeys, name) < 0 ? null : httpContext.Response.Cookies[name];
          if ( set != null && set.Value != null )
             return set.Value;
          HttpCookie cookie = httpContext == null ? null : httpContext.Request.Cookies[name];

@@ -12,6 +12,7 @@ namespace GeneXus.Programs {
    {
       public override void webExecute( )
       {
+         init_web_controls( ) ;
          initialize_properties( ) ;
          if ( ! DecryptParms( "marmodificar.aspx") )
          {
@@ -33,7 +34,7 @@ namespace GeneXus.Programs {
          {
             return  ;
          }
-         sDynURL = (StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0) ? cgiGet( "sCallerURL") : ((context.HttpContext.Request.UrlReferrer == null) ? "" : context.HttpContext.Request.UrlReferrer.ToString());
+         sDynURL = (StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0) ? cgiGet( "sCallerURL") : ((context.HttpContext.Request.UrlReferrer == null) ? "default.aspx" : context.HttpContext.Request.UrlReferrer.ToString());
          if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
          {
             sEvt = PostedEvent( );
@@ -62,6 +63,12 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "sCallerURL", sDynURL);
          SendCloseFormHiddens( ) ;
          GxWebStd.gx_form_end( context);
+      }
+
+      protected void init_web_controls( )
+      {
+         lstavConceptos = new GXListbox();
+         lstavErroresavisos = new GXListbox();
       }
 
       protected void Refresh( )

@@ -30,7 +30,7 @@ namespace GeneXus.Programs
 
 		void executePrivate( )
 		{
-			AV9retN = 1;
+			AV9retN = (short)((AV8SDTCronograma.gxTpr_Hmid==0) ? 0 : 1);
 			/* Using cursor P002N2 */
 			pr_default.execute(0, new Object[] {AV8SDTCronograma.gxTpr_Hmid});
 			while ( (pr_default.getStatus(0) != 101) )
