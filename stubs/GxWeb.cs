@@ -385,14 +385,13 @@ namespace GeneXus.Http
             context.WriteHtmlText("<span id=\"" + name + "\" class=\"Label\">" + Enc(caption) + "</span>");
       }
 
-      // A disabled field is drawn readonly so that its value is posted; changeEvent posts that event on change.
+      // A disabled field is drawn readonly and an invisible one hidden, so that their values are posted;
+      // changeEvent posts that event on change.
       public static void gx_single_line_edit( IGxContext context, string name, string value, int enabled, int visible, int backcolor, string changeEvent )
       {
-         if ( visible == 0 )
-            return;
          context.WriteHtmlText("<input type=\"text\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + Enc(StringUtil.Trim(value)) + "\""
             + (enabled == 0 ? " readonly" : "")
-            + " style=\"background-color:#" + backcolor.ToString("X6") + "\""
+            + " style=\"background-color:#" + backcolor.ToString("X6") + (visible == 0 ? ";display:none" : "") + "\""
             + (string.IsNullOrEmpty(changeEvent) ? "" : " onchange=\"this.form._EventName.value='" + changeEvent.Replace("'", "\\'") + "';this.form.submit()\"")
             + ">");
       }
