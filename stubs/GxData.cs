@@ -291,6 +291,8 @@ namespace GeneXus.Data.NTier.ADO
       {
       }
 
+      public CursorDef( string name, string sql, int errMask, object[] parms ) : this(name, sql, parms) { }
+
       internal CursorDef( string name, string sql, object[] parms )
       {
          Name = name;

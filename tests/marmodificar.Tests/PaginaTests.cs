@@ -251,8 +251,39 @@ namespace Marmodificar.Tests
          Assert.Contains("id=\"vMARHING1\" name=\"vMARHING1\" value=\"8.10\" style=\"background-color:#DABEA2\"", nav.Page);
          nav.Post("VMARHING1.CONTROLVALUECHANGED", "vMARHING1=8.05");
          Assert.Contains("id=\"vMARHING1\" name=\"vMARHING1\" value=\"8.05\" style=\"background-color:#FFFFFF\"", nav.Page);
+      }
+
+      [Fact]
+      public void TheSchedulePopupCreatesAndChangesTheEmployeesSchedule( )
+      {
+         nav.Abrir(1, 1, 3, "10/12/2026", "10/12/2026", "10/12/2026");
+         string[] editor = Popup();
+         Assert.Equal(new[] { "10/12/26", "3", "10", "8.00", "2.00" }, new[] { "CROFECHA", "CROFUNID", "HMID", "CROHING1", "CROHSEXTRA" }.Select(nav.Value));
+         nav.Post("ENTER", "HMID=99");
+         Assert.Contains("No existe el horario 99.", nav.Text);
+         Assert.Null(host.Row("SELECT * FROM Cronogra"));
+         nav.Post("ENTER", "HMID=10", "CROHING1=9", "CROHSAL1=13", "CROHING2=15", "CROHSAL2=19");
+         Assert.Contains("window.close()", nav.Page);
+         Assert.Equal("3||10|9|13|15|19", host.Row("SELECT CroFunId, CroGHId, HMId, CroHIng1, CroHSal1, CroHIng2, CroHSal2 FROM Cronogra"));
+         nav.Page = editor[0];
+         nav.Url = editor[1];
+         nav.Post("");
+         Assert.Contains("Cronograma del funcionario", nav.Text);
+         Assert.Equal(new[] { "9.00", "19.00" }, new[] { nav.Value("vHMHING1"), nav.Value("vHMHSAL2") });
+         Assert.Contains("Horas normales: 6.30", nav.Text);
+         Popup();
+         Assert.Equal("9.00", nav.Value("CROHING1"));
+         nav.Post("ENTER", "CROHSEXTRA=1.30");
+         Assert.Equal("1|1.3", host.Row("SELECT COUNT(*), MAX(CroHsExtra) FROM Cronogra"));
+      }
+
+      // The schedule image of marmodificar, and the popup it opens; gives back the editor's page and address.
+      string[] Popup( )
+      {
          nav.Post("'MODIFICACRONO'");
-         Assert.Contains("window.open('tcronogramas.aspx?", nav.Page);
+         string[] editor = { nav.Page, nav.Url };
+         nav.Get(host.Url + Regex.Match(nav.Page, "window.open\\('([^']+)'").Groups[1].Value);
+         return editor;
       }
    }
 }
