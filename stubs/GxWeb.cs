@@ -392,7 +392,7 @@ namespace GeneXus.Http
          context.WriteHtmlText("<input type=\"text\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + Enc(StringUtil.Trim(value)) + "\""
             + (enabled == 0 ? " readonly" : "")
             + " style=\"background-color:#" + backcolor.ToString("X6") + (visible == 0 ? ";display:none" : "") + "\""
-            + (string.IsNullOrEmpty(changeEvent) ? "" : " onchange=\"this.form._EventName.value='" + changeEvent.Replace("'", "\\'") + "';this.form.submit()\"")
+            + (string.IsNullOrEmpty(changeEvent) ? "" : " onchange=\"document.getElementById('_EventName').value='" + changeEvent.Replace("'", "\\'") + "';this.form.submit()\"")
             + ">");
       }
 
@@ -422,7 +422,8 @@ namespace GeneXus.Http
       public static void gx_form_start( IGxContext context, string caption )
       {
          context.WriteHtmlText("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>" + Enc(caption) + "</title></head><body><h1>" + Enc(caption) + "</h1>"
-            + "<form method=\"post\" action=\"" + Enc(context.HttpContext.Request.RawUrl) + "\"><input type=\"hidden\" name=\"_EventName\" value=\"\">");
+            + "<form method=\"post\" action=\"" + Enc(context.HttpContext.Request.RawUrl) + "\"><input type=\"hidden\" id=\"_EventName\" name=\"_EventName\" value=\"\">"
+            + "<button type=\"submit\" name=\"_EventName\" value=\"ENTER\" style=\"display:none\"></button>");
          foreach ( string message in context.GX_msglist.Items )
             context.WriteHtmlText("<div class=\"ErrorViewer\">" + Enc(message) + "</div>");
       }
