@@ -8,7 +8,6 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Web;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -85,7 +84,8 @@ namespace Marmodificar.Tests
       }
    }
 
-   // A browser: cookies, the form's fields as the page drew them, and its buttons' events.
+   // A browser: cookies, the form's fields as the page drew them, and its buttons' events. (No System.Web here:
+   // loaded in the tests' process, its configuration would hide the tests' own config.)
    sealed class Navegador : IDisposable
    {
       readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = false });
@@ -115,7 +115,7 @@ namespace Marmodificar.Tests
       {
          Dictionary<string, string> fields = new Dictionary<string, string>();
          foreach ( Match m in Regex.Matches(Page, "<input type=\"(?:text|hidden)\"(?: id=\"[^\"]*\")? name=\"([^\"]+)\" value=\"([^\"]*)\"") )
-            fields[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+            fields[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value);
          foreach ( string change in changes )
             fields[change.Split('=')[0]] = change.Substring(change.IndexOf('=') + 1);
          fields["_EventName"] = eventName;
@@ -134,10 +134,10 @@ namespace Marmodificar.Tests
       public string Value( string field )
       {
          Match m = Regex.Match(Page, "id=\"" + field + "\" name=\"" + field + "\" value=\"([^\"]*)\"");
-         return m.Success ? HttpUtility.HtmlDecode(m.Groups[1].Value) : null;
+         return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
       }
 
-      public string Text { get { return HttpUtility.HtmlDecode(Regex.Replace(Page, "<[^>]*>", " ")); } }
+      public string Text { get { return WebUtility.HtmlDecode(Regex.Replace(Page, "<[^>]*>", " ")); } }
 
       public void Dispose( ) { http.Dispose(); }
    }
