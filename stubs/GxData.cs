@@ -92,7 +92,7 @@ namespace GeneXus.Data
 
 namespace GeneXus.Data.NTier
 {
-   public enum GXType { Int16, Int32, Int64, Number, Decimal, Char, NChar, VarChar, NVarChar, Date, DateTime, Boolean }
+   public enum GXType { Int16, Int32, Decimal, Char, NChar, NVarChar, Date, DateTime }
 
    public enum GxCacheFrequency { OFF }
 

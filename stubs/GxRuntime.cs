@@ -164,8 +164,6 @@ namespace GeneXus.Application
 
       public string Format( string value, string picture ) { return value; }
    }
-
-   public static class GxContextExtensions { }
 }
 
 namespace GeneXus.Procedure
