@@ -4,10 +4,6 @@ namespace GeneXus.Programs
 {
 	public class SdtSDTCronograma : GxUserType
 	{
-		public SdtSDTCronograma( )
-		{
-		}
-
 		public SdtSDTCronograma( IGxContext context )
 		{
 		}

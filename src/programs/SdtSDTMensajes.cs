@@ -4,10 +4,6 @@ namespace GeneXus.Programs
 {
 	public class SdtSDTMensajes : GxUserType
 	{
-		public SdtSDTMensajes( )
-		{
-		}
-
 		public SdtSDTMensajes( IGxContext context )
 		{
 		}

@@ -4,10 +4,6 @@ namespace GeneXus.Programs
 {
 	public class SdtsdtCalculoHoras : GxUserType
 	{
-		public SdtsdtCalculoHoras( )
-		{
-		}
-
 		public SdtsdtCalculoHoras( IGxContext context )
 		{
 		}

@@ -4,10 +4,6 @@ namespace GeneXus.Programs
 {
 	public class SdtsdtGlobal : GxUserType
 	{
-		public SdtsdtGlobal( )
-		{
-		}
-
 		public SdtsdtGlobal( IGxContext context )
 		{
 		}
