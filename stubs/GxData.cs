@@ -119,7 +119,6 @@ namespace GeneXus.Data.NTier
       string getString( int col, int length );
       string getVarchar( int col );
       DateTime getGXDate( int col );
-      DateTime getGXDateTime( int col );
       bool wasNull( int col );
    }
 
@@ -216,16 +215,14 @@ namespace GeneXus.Data.NTier
       public decimal getDecimal( int col ) { return Convert.ToDecimal(Value(col) ?? 0, CultureInfo.InvariantCulture); }
       public string getString( int col, int length ) { return Convert.ToString(Value(col) ?? "", CultureInfo.InvariantCulture); }
       public string getVarchar( int col ) { return getString(col, 0); }
-      public DateTime getGXDate( int col ) { return getGXDateTime(col).Date; }
-
-      public DateTime getGXDateTime( int col )
+      public DateTime getGXDate( int col )
       {
          object v = Value(col);
          if ( v == null )
             return DateTime.MinValue;
          if ( v is DateTime )
-            return (DateTime)v;
-         return DateTime.Parse(Convert.ToString(v, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+            return ((DateTime)v).Date;
+         return DateTime.Parse(Convert.ToString(v, CultureInfo.InvariantCulture), CultureInfo.InvariantCulture).Date;
       }
    }
 }

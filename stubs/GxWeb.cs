@@ -300,16 +300,10 @@ namespace GeneXus.Http
          string text = value is DateTime ? ctx.localUtil.DToC((DateTime)value, 0, "/")
                      : value is GxUserType ? ((GxUserType)value).ToXml()
                      : Convert.ToString(value, CultureInfo.InvariantCulture);
-         return Hmac(Crypto.GetServerKey() + ((GxContext)ctx).SessionKey(), prefix + text);
+         return GXUtil.Hmac(Crypto.GetServerKey() + ((GxContext)ctx).SessionKey(), prefix + text);
       }
 
-      protected string GetEncryptedHash( string value, string key ) { return Hmac(key, value); }
-
-      static string Hmac( string key, string value )
-      {
-         using ( HMACSHA256 h = new HMACSHA256(Encoding.UTF8.GetBytes(key)) )
-            return BitConverter.ToString(h.ComputeHash(Encoding.UTF8.GetBytes(value))).Replace("-", "");
-      }
+      protected string GetEncryptedHash( string value, string key ) { return GXUtil.Hmac(key, value); }
 
       static byte[] KeyBytes( string key )
       {
@@ -513,7 +507,7 @@ namespace GeneXus.Utils
       public static void WriteLogError( string text ) { Console.Error.WriteLine(text); }
       public static void WriteLogInfo( string text ) { }
 
-      static string Hmac( string key, string value )
+      internal static string Hmac( string key, string value )
       {
          using ( HMACSHA256 h = new HMACSHA256(Encoding.UTF8.GetBytes(key ?? "")) )
             return BitConverter.ToString(h.ComputeHash(Encoding.UTF8.GetBytes(value))).Replace("-", "");

@@ -8,7 +8,6 @@ using System.Net.Http;
 using System.Net.Sockets;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace Marmodificar.Tests
@@ -48,33 +47,9 @@ namespace Marmodificar.Tests
             }
       }
 
-      public void Execute( string sql )
-      {
-         using ( SqliteConnection c = new SqliteConnection("Data Source=" + Db + ";Version=3") )
-         {
-            c.Open();
-            using ( SqliteCommand cmd = new SqliteCommand(sql, c) )
-               cmd.ExecuteNonQuery();
-         }
-      }
+      public void Execute( string sql ) { TestDb.Execute(sql, Db); }
 
-      public string Row( string sql )
-      {
-         using ( SqliteConnection c = new SqliteConnection("Data Source=" + Db + ";Version=3") )
-         {
-            c.Open();
-            using ( SqliteCommand cmd = new SqliteCommand(sql, c) )
-            using ( SqliteDataReader r = cmd.ExecuteReader() )
-            {
-               if ( !r.Read() )
-                  return null;
-               string[] values = new string[r.FieldCount];
-               for ( int i = 0; i < values.Length; i++ )
-                  values[i] = Convert.ToString(r.GetValue(i), System.Globalization.CultureInfo.InvariantCulture);
-               return string.Join("|", values);
-            }
-         }
-      }
+      public string Row( string sql ) { return TestDb.Row(sql, Db); }
 
       public void Dispose( )
       {

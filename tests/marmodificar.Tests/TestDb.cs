@@ -22,16 +22,16 @@ namespace Marmodificar.Tests
          Execute(schema + string.Join(";\n", rows));
       }
 
-      public static void Execute( string sql )
+      public static void Execute( string sql, string db = null )
       {
-         using ( SqliteConnection c = Open() )
+         using ( SqliteConnection c = Open(db) )
          using ( SqliteCommand cmd = new SqliteCommand(sql, c) )
             cmd.ExecuteNonQuery();
       }
 
-      public static string Row( string sql )
+      public static string Row( string sql, string db = null )
       {
-         using ( SqliteConnection c = Open() )
+         using ( SqliteConnection c = Open(db) )
          using ( SqliteCommand cmd = new SqliteCommand(sql, c) )
          using ( SqliteDataReader r = cmd.ExecuteReader() )
          {
@@ -44,9 +44,10 @@ namespace Marmodificar.Tests
          }
       }
 
-      static SqliteConnection Open( )
+      // The tests' database, or another file (the started host's).
+      static SqliteConnection Open( string db )
       {
-         SqliteConnection c = new SqliteConnection("Data Source=" + GxContext.Datasource + ";Version=3");
+         SqliteConnection c = new SqliteConnection("Data Source=" + (db ?? GxContext.Datasource) + ";Version=3");
          c.Open();
          return c;
       }
