@@ -187,10 +187,39 @@ namespace GeneXus.Http
       protected void flushBuffer( ) { }
       protected void disableJsOutput( ) { }
       protected void enableJsOutput( ) { }
-      protected void AssignProp( string prefix, bool flag, string control, string property, string value, bool send ) { }
+      // A control property is carried in the form, as the browser keeps it in GeneXus, until it is set again.
+      protected void AssignProp( string prefix, bool flag, string control, string property, string value, bool send )
+      {
+         GxWebStd.gx_hidden_field(context, "gxprop_" + control + "." + property, value);
+      }
+
+      // Puts the properties that earlier requests set back into the page's fields (X_Enabled for X_Internalname).
+      protected void RestoreProps( )
+      {
+         const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+         foreach ( string name in context.HttpContext.Request.Form.AllKeys )
+         {
+            if ( name == null || !name.StartsWith("gxprop_", StringComparison.Ordinal) )
+               continue;
+            string[] prop = name.Substring(7).Split('.');
+            AssignProp("", false, prop[0], prop[1], cgiGet(name), true);
+            foreach ( FieldInfo field in GetType().GetFields(flags) )
+            {
+               FieldInfo target = field.Name.EndsWith("_Internalname") && prop[0].Equals(field.GetValue(this)) ? GetType().GetField(field.Name.Replace("_Internalname", "_" + prop[1]), flags) : null;
+               if ( target != null )
+                  target.SetValue(this, Convert.ChangeType(cgiGet(name), target.FieldType, CultureInfo.InvariantCulture));
+            }
+         }
+      }
       protected void AssignAttri( string prefix, bool flag, string name, string value ) { }
 
-      protected string cgiGet( string name ) { return context.HttpContext.Request.Form[name] ?? ""; }
+      readonly HashSet<string> read = new HashSet<string>();
+
+      protected string cgiGet( string name )
+      {
+         read.Add(name);
+         return context.HttpContext.Request.Form[name] ?? "";
+      }
 
       protected void setEventMetadata( string eventName, string json )
       {
@@ -241,8 +270,9 @@ namespace GeneXus.Http
 
       static readonly Regex Parm = new Regex(@"\{av:'(?<av>[^']+)'(,fld:'(?<fld>[^']*)')?(,pic:'(?<pic>[^']*)')?(?<hsh>,hsh:true)?");
 
-      // Restores the input parameters of an event from the posted fields; false when a hashed one
-      // does not match its gxhash_ token.
+      // Restores the input parameters of an event from the posted fields that the page has not read itself
+      // (a field that it found out of range keeps the value it gave it); false when a hashed one does not
+      // match its gxhash_ token.
       protected bool RestoreEventParms( string eventName )
       {
          string meta;
@@ -252,7 +282,7 @@ namespace GeneXus.Http
          string iparms = oparms < 0 ? meta : meta.Substring(0, oparms);
          foreach ( Match m in Parm.Matches(iparms) )
          {
-            if ( !m.Groups["fld"].Success )
+            if ( !m.Groups["fld"].Success || read.Contains(m.Groups["fld"].Value) )
                continue;
             FieldInfo field = GetType().GetField(m.Groups["av"].Value, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             if ( field == null )

@@ -43,11 +43,12 @@ namespace GeneXus.Programs {
                SendForbidden( ) ;
                return  ;
             }
+            RestoreProps( ) ;
             if ( StringUtil.StrCmp(sEvt, "CANCEL") == 0 )
             {
                context.nUserReturn = 1;
             }
-            else
+            else if ( ! wbErr )
             {
                RunHandler( sEvt) ;
             }

@@ -185,6 +185,9 @@ namespace Marmodificar.Tests
          nav.Post("ENTER", "vMARHING1=8.10");
          Assert.Contains("No tiene permitido modificar marcas.", nav.Text);
          nav.Abrir(1, 1, 3, "10/12/2026", "10/12/2026", "10/12/2026");
+         nav.Post("ENTER", "vMARHING1=123");
+         Assert.Contains("Número no válido", nav.Text);
+         Assert.DoesNotContain("incorrecta", nav.Text);
          nav.Post("ENTER", "vMARHING1=8.75");
          Assert.Contains("Hora de entrada 1 incorrecta el 10/12/26", nav.Text);
          Assert.Equal("8.05|0", host.Row("SELECT MarHIng1, MarHIng1Mo FROM Marcas WHERE FunId = 3"));
@@ -218,14 +221,21 @@ namespace Marmodificar.Tests
          Assert.Equal("09/12/26", nav.Value("vMARFECHAAUX"));
       }
 
+      // Each post draws the page again: what the events set on the controls stays until they set it again.
       [Fact]
-      public void AnEditedMarkIsHighlightedAndTheSchedulePopupOpens( )
+      public void EditedMarksStayHighlightedAndTheControlsKeepWhatTheEventsSet( )
       {
+         host.Execute("INSERT INTO Parametr(ParGrupo, ParCodigo, ParValor) VALUES('MARCAS', 'MULTJOR', 1)");
          nav.Abrir(1, 1, 3, "10/12/2026", "10/12/2026", "10/12/2026");
          nav.Post("VMARHING1.CONTROLVALUECHANGED", "vMARHING1=8.10");
          Assert.Contains("id=\"vMARHING1\" name=\"vMARHING1\" value=\"8.10\" style=\"background-color:#DABEA2\"", nav.Page);
+         nav.Post("VMARHSAL2.CONTROLVALUECHANGED", "vMARHSAL2=18.00");
+         Assert.Contains("id=\"vMARHING1\" name=\"vMARHING1\" value=\"8.10\" style=\"background-color:#DABEA2\"", nav.Page);
+         Assert.Contains("id=\"BTNJORNADA3\" name=\"_EventName\" value=\"&#39;JORNADA3&#39;\" class=\"ButtonDisabled\" disabled", nav.Page);
+         Assert.Contains("Cronograma del turno", nav.Text);
          nav.Post("VMARHING1.CONTROLVALUECHANGED", "vMARHING1=8.05");
          Assert.Contains("id=\"vMARHING1\" name=\"vMARHING1\" value=\"8.05\" style=\"background-color:#FFFFFF\"", nav.Page);
+         Assert.Contains("id=\"vMARHSAL2\" name=\"vMARHSAL2\" value=\"18.00\" style=\"background-color:#DABEA2\"", nav.Page);
       }
 
       [Fact]
