@@ -48,7 +48,8 @@ namespace GeneXus.Programs
 			}
 			else
 			{
-				AV9cantSal = NumberUtil.Round( (decimal)(NumberUtil.Int( (long)(AV8cantEnt))+(AV8cantEnt-NumberUtil.Int( (long)(AV8cantEnt)))* (decimal)(AV10ConFracc)), 2);
+				AV9cantSal = NumberUtil.Round( AV8cantEnt*100*AV10ConFracc, 0);
+				AV9cantSal = (decimal)(NumberUtil.Int( AV9cantSal/(100*AV10ConFracc))+(AV9cantSal%(100*AV10ConFracc))/100);
 			}
 			cleanup();
 		}

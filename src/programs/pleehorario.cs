@@ -97,24 +97,12 @@ namespace GeneXus.Programs
 				n1320HMConHDE = P002N2_n1320HMConHDE[0];
 				AV8SDTCronograma.gxTpr_Hmdesc = A386HMDesc;
 				AV8SDTCronograma.gxTpr_Hminactivo = A1335HMInactivo;
-				if ( AV8SDTCronograma.gxTpr_Hmhing1 == Convert.ToDecimal( 0 ))
+				if ( ( AV8SDTCronograma.gxTpr_Hmhing1 == Convert.ToDecimal( 0 )) && ( AV8SDTCronograma.gxTpr_Hmhsal1 == Convert.ToDecimal( 0 )) && ( AV8SDTCronograma.gxTpr_Hmhing2 == Convert.ToDecimal( 0 )) && ( AV8SDTCronograma.gxTpr_Hmhsal2 == Convert.ToDecimal( 0 )) )
 				{
 					AV8SDTCronograma.gxTpr_Hmhing1 = A602HMHIng1;
-				}
-				if ( AV8SDTCronograma.gxTpr_Hmhsal1 == Convert.ToDecimal( 0 ))
-				{
 					AV8SDTCronograma.gxTpr_Hmhsal1 = A603HMHSal1;
-				}
-				if ( AV8SDTCronograma.gxTpr_Hmhing2 == Convert.ToDecimal( 0 ))
-				{
 					AV8SDTCronograma.gxTpr_Hmhing2 = A604HMHIng2;
-				}
-				if ( AV8SDTCronograma.gxTpr_Hmhsal2 == Convert.ToDecimal( 0 ))
-				{
 					AV8SDTCronograma.gxTpr_Hmhsal2 = A605HMHSal2;
-				}
-				if ( AV8SDTCronograma.gxTpr_Hmhsextrasaut == Convert.ToDecimal( 0 ))
-				{
 					AV8SDTCronograma.gxTpr_Hmhsextrasaut = A606HMHsExtrasAut;
 				}
 				AV8SDTCronograma.gxTpr_Hmhsextcumplio = A607HMHsExtCumplio;

@@ -51,6 +51,15 @@ namespace Marmodificar.Tests
          Assert.Empty(c.gxTpr_Avisos);
       }
 
+      // 3 h 40 min and 4 h 20 min: the minutes carry into the hour.
+      [Fact]
+      public void MinutesAddUpToWholeHours( )
+      {
+         Crear("HMHIng1 = 8.40, HMHSal1 = 12.20, HMHSal2 = 18.20");
+         SdtsdtCalculoHoras c = Calcular(1, 8.40m, 12.20m, 14.00m, 18.20m);
+         Assert.Equal(new[] { 8.00m, 8.00m }, new[] { c.gxTpr_Marhsnormales, c.gxTpr_Mhtottrabajado });
+      }
+
       [Fact]
       public void ADayWithoutMarksIsMissedWithItsHours( )
       {

@@ -81,8 +81,9 @@ namespace Marmodificar.Tests
          new pleecronograma(context).execute(7, "", Dia, 0, 1, out sdt, out encontro);
          Assert.Equal(new object[] { "Oficina", 0.25m, "S", 22m, (short)1, (short)2, "CC1" },
                       new object[] { sdt.gxTpr_Hmdesc, sdt.gxTpr_Hmunidadcomputo, sdt.gxTpr_Hmhsextantes, sdt.gxTpr_Hminihnoc, sdt.gxTpr_Hmconhnor, sdt.gxTpr_Hmconhextras, sdt.gxTpr_Croccid });
-         // 9-13 and 1 extra hour from the cronograma; the second shift, which it leaves at 0, from the horario.
-         Assert.Equal(new[] { 9m, 13m, 14m, 18m, 1m, 1m },
+         // 9-13 and 1 extra hour from the cronograma, whose second shift stays empty: the horario's hours only
+         // fill a schedule that has none of its own (pleecronograma's turno default).
+         Assert.Equal(new[] { 9m, 13m, 0m, 0m, 1m, 1m },
                       new[] { sdt.gxTpr_Hmhing1, sdt.gxTpr_Hmhsal1, sdt.gxTpr_Hmhing2, sdt.gxTpr_Hmhsal2, sdt.gxTpr_Hmhsextrasaut, sdt.gxTpr_Hmhsextrasautantes });
          short ret;
          sdt.gxTpr_Hmid = 99;
