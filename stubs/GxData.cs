@@ -292,12 +292,10 @@ namespace GeneXus.Data.NTier.ADO
 
       internal CursorDef( string name, string sql, object[] parms )
       {
-         Name = name;
          Sql = Hints.Replace(sql, "");
          Parameters = Array.ConvertAll(parms ?? new object[0], p => (ParDef)p);
       }
 
-      public string Name { get; private set; }
       public string Sql { get; private set; }
       public ParDef[] Parameters { get; private set; }
    }

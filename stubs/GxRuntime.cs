@@ -409,8 +409,6 @@ namespace GeneXus.Utils
    // A collection of SDTs, kept as XML (in the web session, for instance).
    public class GXBaseCollection<T> : GxSimpleCollection<T> where T : GxUserType, new()
    {
-      public GXBaseCollection( ) { }
-
       public GXBaseCollection( GeneXus.Application.IGxContext context, string itemName, string nameSpace ) { }
 
       public string ToXml( bool includeHeader, bool includeState, string name, string nameSpace ) { return GxUserType.CollectionToXml(this, name); }

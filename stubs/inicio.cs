@@ -1,7 +1,7 @@
 // Stand-in for the larger program's sign-in and for the screen that calls marmodificar (neither is in
 // the project): it signs an employee in (SdtsdtGlobal in the session, as get_sdtglobal reads it), keeps
-// the day's list of employees under &SDTMarDiaFuncs for funcion 2, and opens marmodificar.aspx with its
-// parameters encrypted the way E250V2 builds them. marmodificar returns here.
+// every employee, by name, under &SDTMarDiaFuncs as the list that funcion 2 walks, and opens
+// marmodificar.aspx with its parameters encrypted the way E250V2 builds them. marmodificar returns here.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

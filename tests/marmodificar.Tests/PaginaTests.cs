@@ -31,6 +31,7 @@ namespace Marmodificar.Tests
          Url = "http://127.0.0.1:" + port + "/";
          Db = Path.Combine(Root, "gente.db");
          Directory.CreateDirectory(Root);
+         Process.Start("chmod", "700 " + Root).WaitForExit();   // a folder only its owner may enter, as a home folder
          File.WriteAllText(Path.Combine(Root, "web.config"), File.ReadAllText(Path.Combine(repo, "web.config"))
             .Replace("value=\"App_Data/gente.db\"", "value=\"" + Db + "\"").Replace("value=\"8080\"", "value=\"" + port + "\""));
          Process.Start("ln", "-s " + Path.Combine(repo, "bin") + " " + Path.Combine(Root, "bin")).WaitForExit();
