@@ -202,12 +202,13 @@ namespace GeneXus.Http
             if ( name == null || !name.StartsWith("gxprop_", StringComparison.Ordinal) )
                continue;
             string[] prop = name.Substring(7).Split('.');
-            AssignProp("", false, prop[0], prop[1], cgiGet(name), true);
+            string value = cgiGet(name);
+            AssignProp("", false, prop[0], prop[1], value, true);
             foreach ( FieldInfo field in GetType().GetFields(flags) )
             {
                FieldInfo target = field.Name.EndsWith("_Internalname") && prop[0].Equals(field.GetValue(this)) ? GetType().GetField(field.Name.Replace("_Internalname", "_" + prop[1]), flags) : null;
                if ( target != null )
-                  target.SetValue(this, Convert.ChangeType(cgiGet(name), target.FieldType, CultureInfo.InvariantCulture));
+                  target.SetValue(this, Convert.ChangeType(value, target.FieldType, CultureInfo.InvariantCulture));
             }
          }
       }
