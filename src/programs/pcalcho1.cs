@@ -1560,7 +1560,6 @@ namespace GeneXus.Programs
 													/* Execute user subroutine: S111 */
 													S111 ();
 													if (returnInSub) { cleanup(); return; }
-													AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);
 													if ( AV60SDTCronograma.gxTpr_Hmnoccomplemento == 0 )
 													{
 														AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);
@@ -1707,7 +1706,7 @@ namespace GeneXus.Programs
 									{
 										AV54MHRetAnterior = (decimal)(AV60SDTCronograma.gxTpr_Hmhsal2-AV39MarHSal1Real);
 									}
-									if ( AV39MarHSal1Real < AV60SDTCronograma.gxTpr_Hmhsal1 )
+									if ( AV39MarHSal1Real < AV60SDTCronograma.gxTpr_Hmhsal2 )
 									{
 										AV51MCntRAnterior = 1;
 									}
@@ -1816,7 +1815,6 @@ namespace GeneXus.Programs
 														/* Execute user subroutine: S111 */
 														S111 ();
 														if (returnInSub) { cleanup(); return; }
-														AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);
 														if ( AV60SDTCronograma.gxTpr_Hmnoccomplemento == 0 )
 														{
 															AV44MarHsExtras = (decimal)(AV44MarHsExtras-AV58Noc);

@@ -83,10 +83,10 @@ namespace GeneXus.Programs
 			objpcnvhrdecmin.context.SetSubmitInitialConfig(context);
 			objpcnvhrdecmin.initialize();
 			System.Threading.ThreadPool.QueueUserWorkItem(GXProcedure.PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)),(object)objpcnvhrdecmin);
-			aP1_Ing1=this.AV8Ing1;
-			aP2_Sal1=this.AV9Sal1;
-			aP3_Ing2=this.AV10Ing2;
-			aP4_Sal2=this.AV11Sal2;
+			aP1_Ing1=objpcnvhrdecmin.AV8Ing1;
+			aP2_Sal1=objpcnvhrdecmin.AV9Sal1;
+			aP3_Ing2=objpcnvhrdecmin.AV10Ing2;
+			aP4_Sal2=objpcnvhrdecmin.AV11Sal2;
 		}
 
 		private void executePrivateCatch( Object stateInfo )

@@ -108,6 +108,29 @@ namespace Marmodificar.Tests
          Assert.Equal(new[] { (decimal)normales, (decimal)nocturnas }, new[] { c.gxTpr_Marhsnormales, c.gxTpr_Marhsnocturnas });
       }
 
+      // Extra hours past the exit reach the night window (21.00 to 5.00): its part is taken from the extra hours
+      // once, and not at all when night hours are a complement. A single-shift horario 12.00-20.00 with split
+      // marks, then the horario 8.00-12.00 and 14.00-18.00 with one pair of marks.
+      [Theory]
+      [InlineData(", HMHIng1 = 12, HMHSal1 = 20, HMHIng2 = 0, HMHSal2 = 0", 12.00, 16.00, 16.00, 23.00, 1.00)]
+      [InlineData(", HMHIng1 = 12, HMHSal1 = 20, HMHIng2 = 0, HMHSal2 = 0, HMNocComplemento = 1", 12.00, 16.00, 16.00, 23.00, 3.00)]
+      [InlineData("", 8.00, 23.00, 0, 0, 3.00)]
+      public void NightExtraHoursAreTakenFromTheExtraHoursOnce( string horario, double e1, double s1, double e2, double s2, double extras )
+      {
+         Crear("HMHsExtrasAut = 6, HMIniHNoc = 21, HMFinHNoc = 5" + horario);
+         SdtsdtCalculoHoras c = Calcular(1, (decimal)e1, (decimal)s1, (decimal)e2, (decimal)s2);
+         Assert.Equal(new[] { 8.00m, (decimal)extras, 2.00m }, new[] { c.gxTpr_Marhsnormales, c.gxTpr_Marhsextras, c.gxTpr_Marhsextnocturnas });
+      }
+
+      // One pair of marks, leaving at 15.00 between the two shifts: three hours early, counted once.
+      [Fact]
+      public void LeavingBeforeTheSecondShiftEndsCountsAnEarlyLeave( )
+      {
+         Crear("");
+         SdtsdtCalculoHoras c = Calcular(1, 8.00m, 15.00m, 0, 0);
+         Assert.Equal(new object[] { 3.00m, (short)1 }, new object[] { c.gxTpr_Mhretanterior, c.gxTpr_Mcntranterior });
+      }
+
       // Leaving at 17.50 (7 h 50 min) or 17.10 (7 h 10 min) with a computation unit of 0.30 (30 minutes):
       // rule 1 rounds down, 2 up, 3 to the nearest.
       [Theory]
