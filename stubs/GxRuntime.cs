@@ -466,7 +466,3 @@ namespace GeneXus.Utils
 namespace GeneXus.Search { }
 namespace GeneXus.Storage { }
 namespace GeneXus.Data.NTier.ADO.Procedure { }
-namespace GeneXus.Data.NTier.ADO { }
-namespace GeneXus.Data.NTier { }
-namespace GeneXus.Data { }
-namespace GeneXus.Data.Access { }

@@ -9,7 +9,6 @@ using GeneXus.Data.NTier;
 using GeneXus.WebControls;
 using GeneXus.Http;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.WebComponents;
 using GeneXus.XML;
 using GeneXus.Encryption;
 using GeneXus.Http.Server;

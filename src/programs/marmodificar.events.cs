@@ -13,14 +13,12 @@ using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Reorg;
 using GeneXus.Resources;
-using GeneXus.Secure;
 using GeneXus.Services;
 using GeneXus.Utils;
 using GeneXus.Web;
 using GeneXus.Web.Security;
 using GeneXus.Http;
 using GeneXus.Http.Client;
-using GeneXus.Web.Notifications;
 using GeneXus.WebControls;
 namespace GeneXus.Programs
 {

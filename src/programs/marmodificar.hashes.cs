@@ -8,7 +8,6 @@ using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Web;
 using GeneXus.XML;
-using GeneXus.Db;
 namespace GeneXus.Programs {
    public partial class marmodificar : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {

@@ -5,7 +5,6 @@ using GeneXus.Http;
 using GeneXus.Http.Client;
 using GeneXus.Procedure;
 using GeneXus.Utils;
-using GeneXus.Server.Gui;
 using GeneXus.Resources;
 using GeneXus.XML;
 using GeneXus.Services;

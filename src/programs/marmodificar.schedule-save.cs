@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Web;
-using System.Web;
 using System.Web.SessionState;
 using System.Web.UI;
 using System.Web.UI.WebControls;

@@ -1,6 +1,5 @@
 using System;
 using GeneXus.Data.NTier.ADO;
-using GeneXus.Data.Access;
 using System.Threading;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
