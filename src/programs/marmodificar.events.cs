@@ -70,7 +70,7 @@ namespace GeneXus.Programs
 
       protected void E130V2( )
       {
-         /* Marhing1_Exit Routine */
+         /* Marhing1_Controlvaluechanged Routine */
          returnInSub = false;
          if ( AV88MarHIng1Aux != AV92MarHIng1 )
          {
@@ -92,7 +92,7 @@ namespace GeneXus.Programs
 
       protected void E140V2( )
       {
-         /* Marhsal1_Exit Routine */
+         /* Marhsal1_Controlvaluechanged Routine */
          returnInSub = false;
          if ( AV90MarHSal1Aux != AV14MarHSal1 )
          {
@@ -114,7 +114,7 @@ namespace GeneXus.Programs
 
       protected void E150V2( )
       {
-         /* Marhing2_Exit Routine */
+         /* Marhing2_Controlvaluechanged Routine */
          returnInSub = false;
          if ( AV89MarHIng2Aux != AV13MarHIng2 )
          {
@@ -136,7 +136,7 @@ namespace GeneXus.Programs
 
       protected void E160V2( )
       {
-         /* Marhsal2_Exit Routine */
+         /* Marhsal2_Controlvaluechanged Routine */
          returnInSub = false;
          if ( AV91MarHSal2Aux != AV15MarHSal2 )
          {
@@ -165,7 +165,7 @@ namespace GeneXus.Programs
 
       protected void E170V2( )
       {
-         /* 'VOLVER' Routine */
+         /* Enter Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -187,7 +187,7 @@ namespace GeneXus.Programs
 
       protected void E180V2( )
       {
-         /* 'AnteriorDia' Routine */
+         /* 'DiaSiguiente' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -210,7 +210,7 @@ namespace GeneXus.Programs
 
       protected void E190V2( )
       {
-         /* 'PosteriorDia' Routine */
+         /* 'DiaAnterior' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -233,7 +233,7 @@ namespace GeneXus.Programs
 
       protected void E200V2( )
       {
-         /* 'AnteriorFun' Routine */
+         /* 'FuncAnterior' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -276,7 +276,7 @@ namespace GeneXus.Programs
 
       protected void E210V2( )
       {
-         /* 'PosteriorFun' Routine */
+         /* 'FuncSiguiente' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -321,7 +321,7 @@ namespace GeneXus.Programs
 
       protected void E220V2( )
       {
-         /* 'Nrojornada1' Routine */
+         /* 'Jornada1' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -339,7 +339,7 @@ namespace GeneXus.Programs
 
       protected void E230V2( )
       {
-         /* 'Nrojornada2' Routine */
+         /* 'Jornada2' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -357,7 +357,7 @@ namespace GeneXus.Programs
 
       protected void E240V2( )
       {
-         /* 'Nrojornada3' Routine */
+         /* 'Jornada3' Routine */
          returnInSub = false;
          /* Execute user subroutine: S152 */
          S152 ();
@@ -375,7 +375,7 @@ namespace GeneXus.Programs
 
       protected void E250V2( )
       {
-         /* 'AbrirPedidos' Routine */
+         /* 'ModificaCrono' Routine */
          returnInSub = false;
          if ( 0 != AV44FunIdAux )
          {
