@@ -16,9 +16,9 @@ namespace GeneXus.Programs
 		{
 			context = new GxContext();
 			DataStoreUtil.LoadDataStores( context);
-			dsTELLAVIO_MASTER = (IGxDataStore)context.GetDataStore("TELLAVIO_MASTER");
-			dsMaster = (IGxDataStore)context.GetDataStore("Master");
-			dsDefault = (IGxDataStore)context.GetDataStore("Default");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
 			IsMain = true;
 			context.SetDefaultTheme("FennovanCarmine");
 		}
@@ -27,9 +27,9 @@ namespace GeneXus.Programs
 		{
 			this.context = context;
 			IsMain = false;
-			dsTELLAVIO_MASTER = (IGxDataStore)context.GetDataStore("TELLAVIO_MASTER");
-			dsMaster = (IGxDataStore)context.GetDataStore("Master");
-			dsDefault = (IGxDataStore)context.GetDataStore("Default");
+			dsTELLAVIO_MASTER = context.GetDataStore("TELLAVIO_MASTER");
+			dsMaster = context.GetDataStore("Master");
+			dsDefault = context.GetDataStore("Default");
 		}
 
 		public void execute( int aP0_FunId ,
@@ -161,22 +161,22 @@ namespace GeneXus.Programs
 				}
 				pr_default.close(0);
 			}
-			if ( (AV60SDTCronograma.gxTpr_Hmid == 0) && ( (AV64Ent1 != Convert.ToDecimal((int)(0))) || (AV65Ent2 != Convert.ToDecimal((int)(0))) || (AV66Sal1 != Convert.ToDecimal((int)(0))) || (AV67Sal2 != Convert.ToDecimal((int)(0))) ) )
+			if ( (AV60SDTCronograma.gxTpr_Hmid == 0) && ( (AV64Ent1 != Convert.ToDecimal(0)) || (AV65Ent2 != Convert.ToDecimal(0)) || (AV66Sal1 != Convert.ToDecimal(0)) || (AV67Sal2 != Convert.ToDecimal(0)) ) )
 			{
 				Gx_msg = "Tiene marcas pero no tiene cronograma";
 				AV14sdtCalculoHoras.gxTpr_Errores.Add(Gx_msg, 0);
 			}
-			if ( ((AV64Ent1 != Convert.ToDecimal((int)(0))) && (AV66Sal1 == Convert.ToDecimal((int)(0)))) || ((AV65Ent2 != Convert.ToDecimal((int)(0))) && (AV67Sal2 == Convert.ToDecimal((int)(0)))) )
+			if ( ((AV64Ent1 != Convert.ToDecimal(0)) && (AV66Sal1 == Convert.ToDecimal(0))) || ((AV65Ent2 != Convert.ToDecimal(0)) && (AV67Sal2 == Convert.ToDecimal(0))) )
 			{
 				Gx_msg = "Tiene entrada pero no tiene salida";
 				AV14sdtCalculoHoras.gxTpr_Errores.Add(Gx_msg, 0);
 			}
-			if ( ((AV64Ent1 == Convert.ToDecimal((int)(0))) && (AV66Sal1 != Convert.ToDecimal((int)(0)))) || ((AV65Ent2 == Convert.ToDecimal((int)(0))) && (AV67Sal2 != Convert.ToDecimal((int)(0)))) )
+			if ( ((AV64Ent1 == Convert.ToDecimal(0)) && (AV66Sal1 != Convert.ToDecimal(0))) || ((AV65Ent2 == Convert.ToDecimal(0)) && (AV67Sal2 != Convert.ToDecimal(0))) )
 			{
 				Gx_msg = "Tiene salida pero no tiene entrada";
 				AV14sdtCalculoHoras.gxTpr_Errores.Add(Gx_msg, 0);
 			}
-			if ( ((AV65Ent2 != Convert.ToDecimal((int)(0))) || (AV67Sal2 != Convert.ToDecimal((int)(0)))) && (AV64Ent1 == Convert.ToDecimal((int)(0))) && (AV66Sal1 == Convert.ToDecimal((int)(0))) )
+			if ( ((AV65Ent2 != Convert.ToDecimal(0)) || (AV67Sal2 != Convert.ToDecimal(0))) && (AV64Ent1 == Convert.ToDecimal(0)) && (AV66Sal1 == Convert.ToDecimal(0)) )
 			{
 				Gx_msg = "Tiene segundo horario pero no tiene primero";
 				AV14sdtCalculoHoras.gxTpr_Errores.Add(Gx_msg, 0);

@@ -11,9 +11,9 @@ namespace GeneXus.Programs {
       public GeneXus.Data.NTier.ICursor[] getCursors( )
       {
          cursorDefinitions();
-         GeneXus.Data.NTier.ADO.Cursor[] cursors = new GeneXus.Data.NTier.ADO.Cursor[1] ;
-         cursors[0] = new GeneXus.Data.NTier.ADO.ForEachCursor(def[0]) ;
-         return cursors ;
+         return new GeneXus.Data.NTier.ADO.Cursor[] {
+             new GeneXus.Data.NTier.ADO.ForEachCursor(def[0])
+         };
       }
 
       private void cursorDefinitions( )
@@ -41,13 +41,6 @@ namespace GeneXus.Programs {
                   ((short[]) buf[1])[0] = rslt.getShort(2);
                   return;
          }
-      }
-
-      void GeneXus.Data.NTier.IDataStoreHelper.setParameters( int cursor ,
-                                      IFieldSetter stmt ,
-                                      object[] parms )
-      {
-         base.setParameters(cursor, stmt, parms);
       }
 
    }
