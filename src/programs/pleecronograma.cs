@@ -122,7 +122,7 @@ namespace GeneXus.Programs {
 			AV12SDTCronograma.gxTpr_Hmhuncomhext = 0;
 			AV12SDTCronograma.gxTpr_Hmhuncomnoc = 0;
 			AV12SDTCronograma.gxTpr_Hmhuncomfaltadas = 0;
-			AV12SDTCronograma.gxTpr_Hmhuncomnoc = 0;
+			AV12SDTCronograma.gxTpr_Hmhuncomhnoc = 0;
 			AV12SDTCronograma.gxTpr_Hmhuncomtarde = 0;
 			AV12SDTCronograma.gxTpr_Hmredaplidp = 0;
 			AV12SDTCronograma.gxTpr_Hmhsextantes = "";
